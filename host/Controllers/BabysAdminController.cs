@@ -4,6 +4,7 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using QuaviNia.XTime.UserRelation.Baby;
 using QuaviNia.XTime.UserRelation.Baby.Admin.Dtos;
+using QuaviNia.XTime.UserRelation.Permissions;
 using Volo.Abp;
 using Volo.Abp.Application.Dtos;
 
@@ -15,7 +16,6 @@ namespace QuaviNia.XTime.UserRelation.Controllers;
 [RemoteService(Name = UserRelationRemoteServiceConsts.RemoteServiceName)]
 [Area(UserRelationRemoteServiceConsts.ModuleName)]
 [Route("api/" + UserRelationRemoteServiceConsts.ModuleName + "/admin/babys")]
-[Authorize]
 public class BabysAdminController : ControllerBase, IBabysAdminAppService
 {
     private readonly IBabysAdminAppService _babysAdminAppService;
@@ -26,12 +26,14 @@ public class BabysAdminController : ControllerBase, IBabysAdminAppService
     }
 
     [HttpGet("{id}")]
+    [Authorize(UserRelationAdminPermissions.Babys.Default)]
     public Task<BabysDto> GetAsync(Guid id)
     {
         return _babysAdminAppService.GetAsync(id);
     }
 
     [HttpGet]
+    [Authorize(UserRelationAdminPermissions.Babys.Default)]
     public Task<PagedResultDto<BabysPageDto>> GetPageAsync([FromQuery] BabysPageRequestDto input)
     {
         return _babysAdminAppService.GetPageAsync(input);

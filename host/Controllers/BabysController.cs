@@ -3,6 +3,7 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using QuaviNia.XTime.UserRelation.Baby;
 using QuaviNia.XTime.UserRelation.Baby.App.Dtos;
+using QuaviNia.XTime.UserRelation.Permissions;
 using Volo.Abp;
 
 namespace QuaviNia.XTime.UserRelation.Controllers;
@@ -13,7 +14,6 @@ namespace QuaviNia.XTime.UserRelation.Controllers;
 [RemoteService(Name = UserRelationRemoteServiceConsts.RemoteServiceName)]
 [Area(UserRelationRemoteServiceConsts.ModuleName)]
 [Route("api/" + UserRelationRemoteServiceConsts.ModuleName + "/babys")]
-[Authorize]
 public class BabysController : ControllerBase, IBabysAppService
 {
     private readonly IBabysAppService _babysAppService;
@@ -24,18 +24,21 @@ public class BabysController : ControllerBase, IBabysAppService
     }
 
     [HttpGet]
+    [Authorize(UserRelationPermissions.Babys.Default)]
     public Task<BabysDto> GetAsync()
     {
         return _babysAppService.GetAsync();
     }
 
     [HttpPost]
+    [Authorize(UserRelationPermissions.Babys.Create)]
     public Task<BabysCreateResponseDto> InsertAsync([FromBody] BabysCreateDto input)
     {
         return _babysAppService.InsertAsync(input);
     }
 
     [HttpPut]
+    [Authorize(UserRelationPermissions.Babys.Update)]
     public Task<BabysCreateResponseDto> UpdateAsync([FromBody] BabysUpdateDto input)
     {
         return _babysAppService.UpdateAsync(input);

@@ -3,6 +3,7 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using QuaviNia.XTime.UserRelation.User;
 using QuaviNia.XTime.UserRelation.User.App.Dtos;
+using QuaviNia.XTime.UserRelation.Permissions;
 using Volo.Abp;
 
 namespace QuaviNia.XTime.UserRelation.Controllers;
@@ -13,7 +14,6 @@ namespace QuaviNia.XTime.UserRelation.Controllers;
 [RemoteService(Name = UserRelationRemoteServiceConsts.RemoteServiceName)]
 [Area(UserRelationRemoteServiceConsts.ModuleName)]
 [Route("api/" + UserRelationRemoteServiceConsts.ModuleName + "/relations")]
-[Authorize]
 public class RelationsController : ControllerBase, IRelationsAppService
 {
     private readonly IRelationsAppService _relationsAppService;
@@ -24,6 +24,7 @@ public class RelationsController : ControllerBase, IRelationsAppService
     }
 
     [HttpPost]
+    [Authorize(UserRelationPermissions.Relations.Create)]
     public Task InsertAsync([FromBody] RelationsCreateRequestDto input)
     {
         return _relationsAppService.InsertAsync(input);
