@@ -9,6 +9,9 @@ namespace QuaviNia.XTime.UserRelation.Baby
     /// </summary>
     public class Babys
     {
+        /// <summary>
+        /// 孩子Id
+        /// </summary>
         public Guid Id { get; set; }
 
         /// <summary>
